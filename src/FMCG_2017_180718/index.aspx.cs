@@ -58,7 +58,7 @@ namespace FMCG2017
                     NetworkCred.UserName = username_mail;
                     NetworkCred.Password = password_mail;
 
-                    smtp.UseDefaultCredentials = true;
+                    smtp.UseDefaultCredentials = false;
                     smtp.Credentials = NetworkCred;
                     smtp.Port = 587;
                     smtp.Host = smtp_mail;
