@@ -53,7 +53,7 @@ namespace FMCG2017
                 SmtpClient smtp = new SmtpClient();
                 if (username_mail != null && password_mail != null)
                 {
-                    smtp.EnableSsl = false;
+                    smtp.EnableSsl = true;
                     NetworkCredential NetworkCred = new NetworkCredential();
                     NetworkCred.UserName = username_mail;
                     NetworkCred.Password = password_mail;
