@@ -33,9 +33,7 @@ namespace FMCG2017
 
 
             StreamReader objSR_reg = new StreamReader(Server.MapPath("~/Assets/mail_template/sendmail.html"));
-            string res_reg = objSR_reg.ReadToEnd();
-            string newstring_reg;
-            newstring_reg = res_reg;
+            string newstring_reg = objSR_reg.ReadToEnd();
             newstring_reg = newstring_reg.Replace("$$name$$", HttpUtility.HtmlEncode(name));
             newstring_reg = newstring_reg.Replace("$$email$$", HttpUtility.HtmlEncode(email));
             newstring_reg = newstring_reg.Replace("$$message$$", HttpUtility.HtmlEncode(msg));
@@ -48,7 +46,7 @@ namespace FMCG2017
             using (MailMessage mmsg = new MailMessage(username_mail, to))
             {
                 mmsg.Subject = "Congratulation";
-                mmsg.Body = newstring_reg.ToString();
+                mmsg.Body = newstring_reg;
                 mmsg.IsBodyHtml = true;
                 SmtpClient smtp = new SmtpClient();
                 if (username_mail != null && password_mail != null)
